@@ -47,10 +47,11 @@ namespace QuaviRix.Support.Tests
         }
 
         [Fact]
-        public void ThemeButtonText()
+        public void ThemeButtonTextAndLogo()
         {
             Assert.Equal(Theme.Bg, Theme.Button("Chat", Theme.Accent).ForeColor);
             Assert.Equal(Color.White, Theme.Button("End session", Theme.Bad).ForeColor);
+            Assert.NotNull(Theme.Logo());
         }
     }
 }
